@@ -52,6 +52,7 @@ public class SkinButton : MonoBehaviour
             {
                 Debug.Log("刷卡成功");
                 shopskin.Coins -= data.Coins;
+                shopskin.UpdateCoins();
                 data.IsUnlocked = true;
                 UpdateSkin();
                 data.Select();
