@@ -27,7 +27,7 @@ public class ShopSkin : MonoBehaviour {
         for (int i = 0; i < Skins.Length; i++) {
             var obj = Instantiate(ButtonPerfab, ShopContent).GetComponent<SkinButton>();
             obj.SetSkin(Skins[i]);
-            if (Skins[i].InSelected()) {
+            if (Skins[i].IsSelected()) {
                 Select(obj);
             }
         }

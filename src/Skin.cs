@@ -27,7 +27,7 @@ public class Skin : ScriptableObject {
     /// <summary>
     /// Skins sharing one Index would all report selected.
     /// </summary>
-    public bool InSelected() {
+    public bool IsSelected() {
         return PlayerPrefs.GetInt("Selected", 0) == Index ? true : false;
     }
     public void Select() {
