@@ -14,7 +14,7 @@ public class Skin : ScriptableObject {
     public bool IsUnlocked {
         get {
             if (IsPreunlocked) return true;
-            else return (PlayerPrefs.GetInt(name + "IsUnlocked", 0) == 1 ? true : false);
+            else return (PlayerPrefs.GetInt(name + "IsUnlocked", 0) == 1);
         }
         set {
             if (value) {
@@ -28,7 +28,7 @@ public class Skin : ScriptableObject {
     /// Skins sharing one Index would all report selected.
     /// </summary>
     public bool IsSelected() {
-        return PlayerPrefs.GetInt("Selected", 0) == Index ? true : false;
+        return PlayerPrefs.GetInt("Selected", 0) == Index;
     }
     public void Select() {
         PlayerPrefs.SetInt("Selected", Index);
