@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.U2D;
-using UnityEngine.UI;
 using Umeng;
 
 public class star : MonoBehaviour {

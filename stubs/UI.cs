@@ -1,4 +1,4 @@
-// Stand-in for the engine's UI and 2D packages: only what the scripts use. It draws nothing.
+// Stand-in for the engine's UI package: only what the scripts use. It draws nothing.
 namespace UnityEngine.UI
 {
     public class Text : MonoBehaviour
@@ -10,10 +10,4 @@ namespace UnityEngine.UI
     {
         public Sprite sprite;
     }
-}
-
-namespace UnityEngine.U2D
-{
-    // Nothing here is called; it lets star.cs name the namespace.
-    public class SpriteAtlas : Object { }
 }
